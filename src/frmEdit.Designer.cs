@@ -376,6 +376,7 @@ namespace Avatar
             this.txtUnpay.Size = new System.Drawing.Size(134, 30);
             this.txtUnpay.StyleController = this.layoutControl1;
             this.txtUnpay.TabIndex = 56;
+            this.txtUnpay.Click += new System.EventHandler(this.txtUnpay_Click);
             // 
             // txtTotal
             // 
@@ -412,6 +413,7 @@ namespace Avatar
             this.txtPrepay.TabIndex = 53;
             this.txtPrepay.EditValueChanged += new System.EventHandler(this.txtPrepay_EditValueChanged);
             this.txtPrepay.Click += new System.EventHandler(this.txtActualTotal_Click);
+            this.txtPrepay.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPrepay_KeyPress);
             // 
             // btnEdit
             // 
@@ -588,6 +590,7 @@ namespace Avatar
             this.txtActualTotal.Size = new System.Drawing.Size(134, 30);
             this.txtActualTotal.StyleController = this.layoutControl1;
             this.txtActualTotal.TabIndex = 55;
+            this.txtActualTotal.EditValueChanged += new System.EventHandler(this.txtActualTotal_EditValueChanged);
             // 
             // layoutControlGroup1
             // 
@@ -923,6 +926,7 @@ namespace Avatar
             this.dgvGoods.TabIndex = 27;
             this.dgvGoods.Visible = false;
             this.dgvGoods.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvGoods_CellClick);
+            this.dgvGoods.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvGoods_CellMouseUp);
             this.dgvGoods.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgvGoods_ColumnDisplayIndexChanged);
             this.dgvGoods.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgvGoods_ColumnWidthChanged);
             this.dgvGoods.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvGoods_KeyDown);

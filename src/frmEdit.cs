@@ -92,7 +92,7 @@ namespace Avatar
 
             // A running timer keeps the date at the current time and makes the editor read-only.
             // Turning it off lets the user pick a date by hand.
-            timerReceiptDate.Enabled = IniHelper.GetBoolean("Main", "CanEditDate", false);
+            timerReceiptDate.Enabled = IniHelper.GetBoolean("Main", "CanEditDate", true);
             deReceiptDate.ReadOnly = timerReceiptDate.Enabled;
             if (timerReceiptDate.Enabled)
                 itemReceiptDate.OptionsToolTip.ToolTip = "双击可更改日期";

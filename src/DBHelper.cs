@@ -1,0 +1,155 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using Mono.Data.Sqlite;
+
+namespace Avatar
+{
+    /// <summary>
+    /// 数据库操作：程序目录下的 SQLite 数据库 Avatar.db
+    /// </summary>
+    public static class DBHelper
+    {
+        #region 数据库文件
+
+        /// <summary>
+        /// 数据库文件
+        /// </summary>
+        private static string DbFile
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Avatar.db"); }
+        }
+
+        /// <summary>
+        /// 建库脚本
+        /// </summary>
+        private static string SchemaFile
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql"); }
+        }
+
+        /// <summary>
+        /// 打开一个新连接；数据库文件不存在时先按 Schema.sql 建库
+        /// </summary>
+        private static SqliteConnection Open()
+        {
+            if (!File.Exists(DbFile)) CreateDatabase();
+
+            SqliteConnection conn = new SqliteConnection(ConnectionString());
+            conn.Open();
+            return conn;
+        }
+
+        private static string ConnectionString()
+        {
+            SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder();
+            builder.DataSource = DbFile;
+            return builder.ToString();
+        }
+
+        /// <summary>
+        /// 按 Schema.sql 建库并写入初始数据；失败时删除未建完的文件
+        /// </summary>
+        private static void CreateDatabase()
+        {
+            string schema = File.ReadAllText(SchemaFile, Encoding.UTF8);
+            try
+            {
+                using (SqliteConnection conn = new SqliteConnection(ConnectionString()))
+                {
+                    conn.Open();
+                    using (SqliteTransaction tran = conn.BeginTransaction())
+                    using (SqliteCommand cmd = new SqliteCommand(schema, conn, tran))
+                    {
+                        cmd.ExecuteNonQuery();
+                        tran.Commit();
+                    }
+                }
+            }
+            catch
+            {
+                File.Delete(DbFile);
+                throw;
+            }
+        }
+
+        private static SqliteCommand NewCommand(SqliteConnection conn, StringBuilder sql, SqliteParameter[] parameters)
+        {
+            SqliteCommand cmd = new SqliteCommand(sql.ToString(), conn);
+            if (parameters != null) cmd.Parameters.AddRange(parameters);
+            return cmd;
+        }
+
+        #endregion
+
+        #region 查询
+
+        /// <summary>
+        /// 查询，返回结果表
+        /// </summary>
+        public static DataTable GetDataTable(StringBuilder sql, params SqliteParameter[] parameters)
+        {
+            using (SqliteConnection conn = Open())
+            using (SqliteCommand cmd = NewCommand(conn, sql, parameters))
+            using (SqliteDataAdapter da = new SqliteDataAdapter(cmd))
+            {
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+
+        #endregion
+
+        #region 更新
+
+        /// <summary>
+        /// 执行更新语句，返回受影响的行数
+        /// </summary>
+        public static int Update(StringBuilder sql, params SqliteParameter[] parameters)
+        {
+            using (SqliteConnection conn = Open())
+            using (SqliteCommand cmd = NewCommand(conn, sql, parameters))
+            {
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 在一个事务中执行整批语句；任一句失败则全部回滚，提示原因并返回 false
+        /// </summary>
+        public static bool Insert(StringBuilder sql)
+        {
+            try
+            {
+                using (SqliteConnection conn = Open())
+                using (SqliteTransaction tran = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        using (SqliteCommand cmd = new SqliteCommand(sql.ToString(), conn, tran))
+                        {
+                            cmd.ExecuteNonQuery();
+                        }
+                        tran.Commit();
+                        return true;
+                    }
+                    catch
+                    {
+                        // 个别错误时 SQLite 已自行回滚，再回滚会报错，此处忽略
+                        try { tran.Rollback(); } catch { }
+                        throw;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MT.Error("保存失败：\n" + ex.Message);
+                return false;
+            }
+        }
+
+        #endregion
+    }
+}
