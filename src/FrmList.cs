@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using DevExpress.XtraEditors;
-using Mono.Data.Sqlite;
 
 namespace Avatar
 {
@@ -77,17 +76,9 @@ namespace Avatar
             sql.Append(" from   tb_ReceiptMain           ");
             // IfNull makes a note whose IsDeleted is null count as not deleted.
             sql.Append(" where  IfNull(IsDeleted,0) <> 1 ");
-            // The same restriction as in 单据统计: only the notes the user created, unless an
-            // administrator.
-            SqliteParameter[] parameters = new SqliteParameter[0];
-            if (CurrentUser.Power != "管理员" && Setting.IsOnlyShowOwn)
-            {
-                sql.Append(" and Creator = @Creator ");
-                parameters = new[] { new SqliteParameter("@Creator", CurrentUser.Username) };
-            }
             sql.Append(" order by ReceiptDate desc, CreateDate desc ");
 
-            gcList.DataSource = DBHelper.GetDataTable(sql, parameters);
+            GcHelper.Bind(gcList, sql);
         }
 
         /// <summary>

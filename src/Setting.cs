@@ -13,7 +13,6 @@ namespace Avatar
         public static int DetailRows
         {
             get { return IniHelper.GetInt(Section, "DetailRows", 10); }
-            set { IniHelper.WriteInt(Section, "DetailRows", value); }
         }
 
         /// <summary>
@@ -22,7 +21,6 @@ namespace Avatar
         public static int Decimals
         {
             get { return IniHelper.GetInt(Section, "Decimals", 2); }
-            set { IniHelper.WriteInt(Section, "Decimals", value); }
         }
 
         /// <summary>
@@ -31,7 +29,6 @@ namespace Avatar
         public static bool IsAutoSaveGoods
         {
             get { return IniHelper.GetBoolean(Section, "IsAutoSaveGoods", true); }
-            set { IniHelper.WriteBoolean(Section, "IsAutoSaveGoods", value); }
         }
 
         /// <summary>
@@ -40,7 +37,6 @@ namespace Avatar
         public static bool IsShowGoodsList
         {
             get { return IniHelper.GetBoolean(Section, "IsShowGoodsList", true); }
-            set { IniHelper.WriteBoolean(Section, "IsShowGoodsList", value); }
         }
 
         /// <summary>
@@ -49,7 +45,6 @@ namespace Avatar
         public static bool IsOnlyShowOwn
         {
             get { return IniHelper.GetBoolean(Section, "IsOnlyShowOwn", false); }
-            set { IniHelper.WriteBoolean(Section, "IsOnlyShowOwn", value); }
         }
     }
 }

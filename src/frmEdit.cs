@@ -47,7 +47,6 @@ namespace Avatar
 
             this.dgvDetail.CellClick += dgvDetail_CellClick;
             this.dgvDetail.CellMouseUp += dgvDetail_CellMouseUp;
-            this.dgvDetail.CellValueChanged += dgvDetail_CellValueChanged;
             this.dgvDetail.ColumnDisplayIndexChanged += dgvDetail_ColumnDisplayIndexChanged;
             this.dgvDetail.ColumnWidthChanged += dgvDetail_ColumnWidthChanged;
             this.dgvDetail.EditingControlShowing += dgvDetail_EditingControlShowing;
