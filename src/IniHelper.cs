@@ -38,7 +38,7 @@ namespace Avatar
         /// <summary>
         /// 读取文本，没有该项时返回默认值
         /// </summary>
-        public static string GetString(string section, string key, string defaultValue, string path = null)
+        private static string GetString(string section, string key, string defaultValue, string path = null)
         {
             string value;
             if (GetSection(section, path).TryGetValue(key.Trim(), out value)) return value;
@@ -87,7 +87,7 @@ namespace Avatar
         /// <summary>
         /// 写入文本：改写已有的项，没有则加到该节末尾，没有该节则在文件末尾新建
         /// </summary>
-        public static void WriteString(string section, string key, string value, string path = null)
+        private static void WriteString(string section, string key, string value, string path = null)
         {
             List<string> lines = new List<string>(ReadLines(path));
             string newLine = key.Trim() + "=" + (value ?? "");

@@ -44,12 +44,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public object SelectedItem
-        {
-            get { return selectedIndex >= 0 ? Properties.Items[selectedIndex] : null; }
-            set { SelectedIndex = Properties.Items.IndexOf(value); }
-        }
-
         /// <summary>The selected item, or the typed text when it matches none.</summary>
         public override object EditValue
         {

@@ -202,14 +202,6 @@ namespace DevExpress.XtraGrid.Columns
             view.OnChanged();
         }
 
-        /// <summary>Adds a visible column for the field, captioned with the field name.</summary>
-        public GridColumn AddField(string fieldName)
-        {
-            var column = new GridColumn { FieldName = fieldName };
-            Add(column);
-            return column;
-        }
-
         /// <summary>Removes every column.</summary>
         public void Clear()
         {
