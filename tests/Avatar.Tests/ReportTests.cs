@@ -63,10 +63,11 @@ namespace Avatar.Tests
             string id = SaveNote("C01", "张三", new DateTime(2024, 3, 1, 10, 0, 0), ("G01", "螺丝", "2", "1"));
             var preview = Get<SimpleButton>(FrmList.Instance, "btnPreview");
 
-            var said = Answer(preview.PerformClick).Concat(Answer(preview.PerformClick)).ToList();
+            // Each click shows the preview; without a printer Mono's preview may add its own notice.
+            var said = new[] { Answer(preview.PerformClick), Answer(preview.PerformClick) };
 
-            Assert.Equal(2, said.Count);
-            Assert.DoesNotContain(said, s => s.Contains("ReportHelper"));
+            Assert.All(said, Assert.NotEmpty);
+            Assert.DoesNotContain(said.SelectMany(s => s), s => s.Contains("ReportHelper"));
             Assert.Equal(2, Convert.ToInt32(PrintCountOf(id)));
             Assert.Equal("admin", Query("select PrintLastMan from tb_ReceiptMain where Id = " + id).Rows[0][0]);
             Assert.Equal(2, Convert.ToInt32(Get<GridView>(FrmList.Instance, "gvList").GetRowCellValue(0, "PrintCount")));
