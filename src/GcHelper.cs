@@ -100,8 +100,8 @@ namespace Avatar
         /// </summary>
         public static void Bind(GridControl gc, StringBuilder sql, StringBuilder detailSql)
         {
-            DataTable dtMain = DetachedTable(DBHelper.GetDataTable(sql));
-            DataTable dtDetail = DetachedTable(DBHelper.GetDataTable(detailSql));
+            DataTable dtMain = DBHelper.GetDataTable(sql);
+            DataTable dtDetail = DBHelper.GetDataTable(detailSql);
             dtMain.TableName = "Main";
             dtDetail.TableName = "Detail";
 
@@ -120,14 +120,6 @@ namespace Avatar
             ds.Relations.Add(relationName, dtMain.Columns["Id"], dtDetail.Columns["Id"], false);
 
             gc.DataSource = ds;
-        }
-
-        /// <summary>
-        /// 取得不属于任何 DataSet 的表
-        /// </summary>
-        private static DataTable DetachedTable(DataTable dt)
-        {
-            return dt.DataSet == null ? dt : dt.Copy();
         }
         #endregion
 

@@ -189,13 +189,8 @@ namespace DevExpress.XtraGrid
                 master = set.Tables[0];
                 GridLevelNode node = LevelTree.Nodes.FirstOrDefault();
                 detailView = node?.LevelTemplate as GridView;
-                if (node != null && detailView != null)
-                {
-                    if (node.RelationName != null && set.Relations.Contains(node.RelationName))
-                        relation = set.Relations[node.RelationName];
-                    else if (master.ChildRelations.Count > 0)
-                        relation = master.ChildRelations[0];
-                }
+                if (detailView != null && node.RelationName != null && set.Relations.Contains(node.RelationName))
+                    relation = set.Relations[node.RelationName];
                 if (relation == null) detailView = null;
             }
             view.SetData(RowsOf(master), relation, detailView);
