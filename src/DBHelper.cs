@@ -1,4 +1,5 @@
-using System;
+﻿using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Text;
@@ -92,10 +93,27 @@ namespace Avatar
         {
             using (SqliteConnection conn = Open())
             using (SqliteCommand cmd = NewCommand(conn, sql, parameters))
-            using (SqliteDataAdapter da = new SqliteDataAdapter(cmd))
+            using (SqliteDataReader reader = cmd.ExecuteReader())
             {
+                // 无声明类型的列（如 Sum(...)）取首行的类型：首行是整数时，后面行的小数要按 Double 建列才不被取整
+                var rows = new List<object[]>();
+                while (reader.Read())
+                {
+                    object[] values = new object[reader.FieldCount];
+                    reader.GetValues(values);
+                    rows.Add(values);
+                }
                 DataTable dt = new DataTable();
-                da.Fill(dt);
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    Type type = reader.GetFieldType(i);
+                    if (type == typeof(long) && rows.Exists(r => r[i] is double)) type = typeof(double);
+                    // 重名的列（如 Id）与 Fill 一样依次命名为 Id1、Id2
+                    string name = reader.GetName(i);
+                    for (int n = 1; dt.Columns.Contains(name); n++) name = reader.GetName(i) + n;
+                    dt.Columns.Add(name, type);
+                }
+                foreach (object[] values in rows) dt.Rows.Add(values);
                 return dt;
             }
         }

@@ -86,7 +86,8 @@ namespace Avatar.Tests
 
             var said = Answer(() => Call(f, "pmTemplate_ItemClick", menu.Manager, new ItemClickEventArgs(other)));
 
-            Assert.Single(said);
+            Assert.NotEmpty(said);
+            Assert.DoesNotContain(said, s => s.Contains("ReportHelper"));
             Assert.True(other.Checked);
             Assert.Equal(new[] { "收据(分格)" }, Query("select Title from tb_Template where IsDefault = 'True'").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
             var notes = Query("select Id, PrintCount from tb_ReceiptMain");

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -81,6 +81,24 @@ namespace Avatar.Tests
             Assert.Equal(new[] { true, true, true }, Enumerable.Range(0, 3).Select(gvMain.GetMasterRowExpanded));
             Call(stat, "popupMenuItem_ItemClick", expand, new ItemClickEventArgs(expand));
             Assert.Equal(new[] { false, false, false }, Enumerable.Range(0, 3).Select(gvMain.GetMasterRowExpanded));
+        }
+
+        /// <summary>汇总 keeps fractional sums when the first goods' sums are whole.</summary>
+        [Fact]
+        public void SaleSumsKeepFractions()
+        {
+            StartMain();
+            SaveNote("C01", "张三", Day1, ("G01", "螺丝", "10", "5"), ("G02", "螺母", "4.5", "3"));
+            SaveNote("C01", "张三", Day2, ("G01", "螺丝", "10", "2"), ("G03", "垫片", "2", "2.5"));
+            FrmStat stat = OpenStat();
+            Stat(stat);
+
+            var gvSale = Get<GridView>(stat, "gvStat_Sale");
+            Func<string, string> sums = field => string.Join(" ", Enumerable.Range(0, gvSale.RowCount)
+                .Select(i => gvSale.GetRowCellValue(i, "GoodsNo") + "=" + Convert.ToDecimal(gvSale.GetRowCellValue(i, field))));
+            Assert.Equal("G01=70 G02=13.5 G03=5", sums("SumSubTotal"));
+            Assert.Equal("G01=7 G02=3 G03=2.5", sums("SumNum"));
+            Assert.Equal(88.5m, gvSale.Columns["SumSubTotal"].SummaryItem.SummaryValue);
         }
 
         /// <summary>The date boxes (both ends inclusive) and the customer box narrow all three grids.</summary>
