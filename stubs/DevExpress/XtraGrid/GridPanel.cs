@@ -212,6 +212,7 @@ namespace DevExpress.XtraGrid
             if (IsDisposed || !ShowsMaster) return;
             foreach (int rowHandle in handles)
                 if (rowHandle < grid.Rows.Count) SetRowHeight(rowHandle, View.GetMasterRowExpanded(rowHandle));
+            grid.Rescroll();
             PlaceDetails();
             grid.Invalidate();
         }
@@ -264,32 +265,11 @@ namespace DevExpress.XtraGrid
             return Math.Max(100, grid.ClientSize.Width - grid.RowHeadersWidth - SystemInformation.VerticalScrollBarWidth - 8);
         }
 
-        /// <summary>
-        /// First row on screen. The grid shows whole rows from the row holding the scrolled pixel offset,
-        /// that row right under the headers.
-        /// </summary>
-        private int FirstShownRow()
-        {
-            int offset = grid.VerticalScrollingOffset;
-            int start = 0, first = 0;
-            while (first < grid.Rows.Count - 1 && start + grid.Rows[first].Height <= offset)
-            {
-                start += grid.Rows[first].Height;
-                first++;
-            }
-            return first;
-        }
-
-        private int HeadersBottom => grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
-
-        /// <summary>Top of a row in the grid's client area; int.MinValue when it is scrolled away.</summary>
+        /// <summary>Top of a row in the grid's client area, as the grid places it; int.MinValue when it is scrolled away.</summary>
         private int RowTop(int rowHandle)
         {
-            int first = FirstShownRow();
-            if (rowHandle < first) return int.MinValue;
-            int top = HeadersBottom;
-            for (int i = first; i < rowHandle; i++) top += grid.Rows[i].Height;
-            return top;
+            Rectangle r = grid.GetRowDisplayRectangle(rowHandle, false);
+            return r.Height > 0 ? r.Top : int.MinValue;
         }
 
         /// <summary>Puts the detail panel of each expanded row on screen inside its row (created when first seen); hides the others.</summary>
@@ -297,11 +277,10 @@ namespace DevExpress.XtraGrid
         {
             if (building || !ShowsMaster) return;
             var shown = new Dictionary<int, int>();
-            int top = HeadersBottom;
-            for (int i = FirstShownRow(); i < grid.Rows.Count && top < grid.ClientSize.Height; i++)
+            foreach (int i in detailHeights.Keys)
             {
-                if (detailHeights.ContainsKey(i) && top + RowHeight + 2 < grid.ClientSize.Height) shown[i] = top + RowHeight + 2;
-                top += grid.Rows[i].Height;
+                int top = RowTop(i);
+                if (top != int.MinValue && top + RowHeight + 2 < grid.ClientSize.Height) shown[i] = top + RowHeight + 2;
             }
             foreach (KeyValuePair<int, GridPanel> pair in details)
                 if (!shown.ContainsKey(pair.Key)) pair.Value.Visible = false;
@@ -473,6 +452,14 @@ namespace DevExpress.XtraGrid
             public event EventHandler ScrollBarMoved;
 
             public bool HorizontalBarShown => HorizontalScrollBar.Visible;
+
+            /// <summary>After rows changed height: back to the top when all rows fit, and the shown rows follow the bar again.</summary>
+            public void Rescroll()
+            {
+                if (Rows.Cast<DataGridViewRow>().Sum(r => r.Height) <= ClientSize.Height - (ColumnHeadersVisible ? ColumnHeadersHeight : 0))
+                    VerticalScrollBar.Value = 0;
+                OnResize(EventArgs.Empty);
+            }
         }
 
         /// <summary>The strip under the rows showing each column's summary under that column.</summary>

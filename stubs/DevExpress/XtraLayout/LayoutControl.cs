@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms controls, built on plain Windows Forms for this program.
 // A panel whose Root group describes captions, group frames and tab pages around the controls it holds.
-// The controls keep the Location/Size the designer gives them; the panel paints around them.
+// The controls keep the Location/Size the designer gives them, the grids growing with the panel; the panel paints around them.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -28,6 +28,7 @@ namespace DevExpress.XtraLayout
         private bool initializing;
         private readonly ToolTip toolTip = new ToolTip();
         private LayoutControlItem toolTipItem;
+        private readonly Dictionary<Control, Size> gridMargins = new Dictionary<Control, Size>();
 
         public LayoutControl()
         {
@@ -66,9 +67,25 @@ namespace DevExpress.XtraLayout
         {
             initializing = false;
             // The hosted controls keep the bounds the designer gave them: anchors set on them do not
-            // stretch them when this panel changes size.
-            foreach (Control control in Controls) control.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            // stretch them when this panel changes size. The grids keep their right and bottom margins.
+            foreach (Control control in Controls)
+            {
+                control.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                if (control is XtraGrid.GridControl) gridMargins[control] = new Size(ClientSize.Width - control.Right, ClientSize.Height - control.Bottom);
+            }
             UpdateTabPages();
+        }
+
+        /// <summary>Fits the grids to the panel by their margins, the grids of hidden tab pages too.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            foreach (KeyValuePair<Control, Size> margin in gridMargins)
+            {
+                Control grid = margin.Key;
+                grid.Size = new Size(Math.Max(0, ClientSize.Width - margin.Value.Width - grid.Left),
+                                     Math.Max(0, ClientSize.Height - margin.Value.Height - grid.Top));
+            }
         }
 
         /// <summary>With AutoSize, the panel is at least as large as the Root group's size.</summary>
