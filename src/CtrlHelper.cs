@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -26,7 +27,7 @@ namespace Avatar
 
         #region 日期控件
         /// <summary>
-        /// 日期控件显示和编辑的格式：yyyy-MM-dd HH:mm:ss
+        /// 日期控件显示和编辑的格式：yyyy-MM-dd HH:mm:ss；初值为当前时间
         /// </summary>
         public static void InitDateEditStyle(DateEdit de)
         {
@@ -34,6 +35,7 @@ namespace Avatar
             de.Properties.DisplayFormat.FormatString = format;
             de.Properties.EditFormat.FormatString = format;
             de.Properties.EditMask = format;
+            de.DateTime = DateTime.Now;
         }
         #endregion
 

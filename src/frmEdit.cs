@@ -47,6 +47,7 @@ namespace Avatar
 
             this.dgvDetail.CellClick += dgvDetail_CellClick;
             this.dgvDetail.CellMouseUp += dgvDetail_CellMouseUp;
+            this.dgvDetail.ColumnHeaderMouseClick += dgvDetail_CellMouseUp;
             this.dgvDetail.ColumnDisplayIndexChanged += dgvDetail_ColumnDisplayIndexChanged;
             this.dgvDetail.ColumnWidthChanged += dgvDetail_ColumnWidthChanged;
             this.dgvDetail.EditingControlShowing += dgvDetail_EditingControlShowing;
@@ -54,6 +55,7 @@ namespace Avatar
             this.dgvDetail.RowPostPaint += dgvDetail_RowPostPaint;
 
             this.dgvGoods.CellClick += dgvGoods_CellClick;
+            this.dgvGoods.ColumnHeaderMouseClick += dgvGoods_CellMouseUp;
             this.dgvGoods.ColumnDisplayIndexChanged += dgvGoods_ColumnDisplayIndexChanged;
             this.dgvGoods.ColumnWidthChanged += dgvGoods_ColumnWidthChanged;
             this.dgvGoods.KeyDown += dgvGoods_KeyDown;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -195,6 +196,37 @@ namespace Avatar.Tests
 
             Assert.Equal(new[] { "0", "0", "5", "4", "1", "" }, new[] { 1, 2, 3, 4, 7, 8 }.Select(p => StringHelper.GetDigitOfNumber(1234.5m, p)));
             Assert.Equal(new[] { "7", "0", "" }, new[] { 2, 4, 5 }.Select(p => StringHelper.GetDigitOfNumber(0.07m, p)));
+        }
+
+        /// <summary>With the clock off, the date box starts at the current time, so a note saved without touching it carries today's date.</summary>
+        [Fact]
+        public void DateStartsTodayWithClockOff()
+        {
+            IniHelper.WriteBoolean("Main", "CanEditDate", false);
+            StartMain();
+            Line(0, "G1", "螺丝", "10", "3", "10");
+
+            Assert.Equal(new[] { "保存成功，可在【开单记录】界面继续打印" }, Save());
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(Rows("select ReceiptDate from tb_ReceiptMain")[0][0]).Date);
+        }
+
+        /// <summary>A right click on a column header opens the column menu; unticking hides the column, and after a restart it stays hidden.</summary>
+        [Fact]
+        public void HeaderMenuHidesColumnAfterRestart()
+        {
+            StartMain();
+            var args = new DataGridViewCellMouseEventArgs(Dgv.Columns["GoodsSpec"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Call(Dgv, "OnColumnHeaderMouseClick", args);
+            BarItem spec = Get<PopupMenu>(F, "pmHead").ItemLinks.Single(i => i.Caption == "规格");
+            Assert.True(((BarCheckItem)spec).Checked);
+
+            Call(spec, "OnItemClick");
+            Assert.False(Dgv.Columns["GoodsSpec"].Visible);
+
+            FrmMain.Instance.Dispose();
+            StartMain();
+            Assert.False(Dgv.Columns["GoodsSpec"].Visible);
+            Assert.True(Dgv.Columns["GoodsName"].Visible);
         }
 
         /// <summary>The next number follows today's highest; a number taken meanwhile is replaced on saving.</summary>
