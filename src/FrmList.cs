@@ -71,6 +71,7 @@ namespace Avatar
         /// </summary>
         public void BindReceiptMain()
         {
+            string id = GetFocusedId();
             var sql = new StringBuilder();
             sql.Append(" select *                        ");
             sql.Append(" from   tb_ReceiptMain           ");
@@ -79,6 +80,10 @@ namespace Avatar
             sql.Append(" order by ReceiptDate desc, CreateDate desc ");
 
             GcHelper.Bind(gcList, sql);
+
+            // 重新绑定后仍选中原来的单据
+            for (int i = 0; i < gvList.RowCount; i++)
+                if (Convert.ToString(gvList.GetRowCellValue(i, "Id")) == id) gvList.FocusedRowHandle = i;
         }
 
         /// <summary>
@@ -128,7 +133,7 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 预览或打印选中的单据，然后刷新列表（打印次数）
+        /// 预览或打印选中的单据（打印后 ReportHelper 刷新列表的打印次数）
         /// </summary>
         private void PrintReceipt(bool isPreview)
         {
@@ -138,7 +143,6 @@ namespace Avatar
             ReceiptMain.Id = id;
             ALLHelper.IsPreview = isPreview;
             ReportHelper.PrintReport();
-            BindReceiptMain();
         }
         #endregion
     }

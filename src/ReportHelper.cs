@@ -17,7 +17,7 @@ namespace Avatar
     {
         #region 打印
         /// <summary>
-        /// 打印或预览（ALLHelper.IsPreview）单据 ReceiptMain.Id，然后记录打印次数
+        /// 打印或预览（ALLHelper.IsPreview）单据 ReceiptMain.Id，然后记录打印次数并刷新开单记录
         /// </summary>
         public static void PrintReport()
         {
@@ -70,6 +70,7 @@ namespace Avatar
                 if (font != null) font.Dispose();
 
                 AddPrintCount();
+                FrmList.Instance.BindReceiptMain();
             }
             catch (Exception ex)
             {

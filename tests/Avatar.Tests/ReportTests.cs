@@ -55,12 +55,16 @@ namespace Avatar.Tests
             Assert.Equal(0, Convert.ToInt32(PrintCountOf(id)));
         }
 
-        /// <summary>预览 in the list shows the focused note and adds one to its print count each time; the list shows the new count.</summary>
+        /// <summary>预览 in the list shows the focused note and adds one to its print count each time; the list keeps that note focused and shows the new count.</summary>
         [Fact]
         public void ListPreviewCountsEachPrint()
         {
             StartMain();
             string id = SaveNote("C01", "张三", new DateTime(2024, 3, 1, 10, 0, 0), ("G01", "螺丝", "2", "1"));
+            SaveNote("C02", "李四", new DateTime(2024, 3, 2, 10, 0, 0), ("G01", "螺丝", "2", "1"));
+            SaveNote("C03", "王五", new DateTime(2024, 3, 3, 10, 0, 0), ("G01", "螺丝", "2", "1"));
+            var gv = Get<GridView>(FrmList.Instance, "gvList");
+            gv.FocusedRowHandle = 2;
             var preview = Get<SimpleButton>(FrmList.Instance, "btnPreview");
 
             // Each click shows the preview; without a printer Mono's preview may add its own notice.
@@ -70,7 +74,8 @@ namespace Avatar.Tests
             Assert.DoesNotContain(said.SelectMany(s => s), s => s.Contains("ReportHelper"));
             Assert.Equal(2, Convert.ToInt32(PrintCountOf(id)));
             Assert.Equal("admin", Query("select PrintLastMan from tb_ReceiptMain where Id = " + id).Rows[0][0]);
-            Assert.Equal(2, Convert.ToInt32(Get<GridView>(FrmList.Instance, "gvList").GetRowCellValue(0, "PrintCount")));
+            Assert.Equal(id, gv.GetFocusedRowCellValue("Id").ToString());
+            Assert.Equal(2, Convert.ToInt32(gv.GetFocusedRowCellValue("PrintCount")));
         }
 
         /// <summary>Choosing the other template on the arrow makes it the only default, saves the note and prints it once.</summary>
@@ -93,6 +98,7 @@ namespace Avatar.Tests
             var notes = Query("select Id, PrintCount from tb_ReceiptMain");
             Assert.Equal(1, notes.Rows.Count);
             Assert.Equal(1, Convert.ToInt32(notes.Rows[0]["PrintCount"]));
+            Assert.Equal(1, Convert.ToInt32(Get<GridView>(FrmList.Instance, "gvList").GetRowCellValue(0, "PrintCount")));
             ReceiptMain.Id = notes.Rows[0]["Id"].ToString();
             Assert.Contains("今收到：张三（C01）", ReportHelper.GetReportText());
         }

@@ -453,6 +453,15 @@ namespace DevExpress.XtraGrid
 
             public bool HorizontalBarShown => HorizontalScrollBar.Visible;
 
+            /// <summary>Mono rebinds the grid when a parent first gets its binding context and moves the current cell
+            /// to the first row; the rows here are not bound, so the current cell is kept.</summary>
+            protected override void OnBindingContextChanged(EventArgs e)
+            {
+                DataGridViewCell cell = CurrentCell;
+                base.OnBindingContextChanged(e);
+                if (cell != null && cell.DataGridView == this && CurrentCell != cell) CurrentCell = cell;
+            }
+
             /// <summary>After rows changed height: back to the top when all rows fit, and the shown rows follow the bar again.</summary>
             public void Rescroll()
             {
