@@ -96,6 +96,9 @@ namespace Avatar
             using (SqliteDataReader reader = cmd.ExecuteReader())
             {
                 // 无声明类型的列（如 Sum(...)）取首行的类型：首行是整数时，后面行的小数要按 Double 建列才不被取整
+                // 类型须在读行之前取：读完最后一行后，无声明类型的列只答 Object
+                var types = new List<Type>();
+                for (int i = 0; i < reader.FieldCount; i++) types.Add(reader.GetFieldType(i));
                 var rows = new List<object[]>();
                 while (reader.Read())
                 {
@@ -106,7 +109,7 @@ namespace Avatar
                 DataTable dt = new DataTable();
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
-                    Type type = reader.GetFieldType(i);
+                    Type type = types[i];
                     if (type == typeof(long) && rows.Exists(r => r[i] is double)) type = typeof(double);
                     // 重名的列（如 Id）与 Fill 一样依次命名为 Id1、Id2
                     string name = reader.GetName(i);

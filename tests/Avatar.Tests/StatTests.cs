@@ -99,6 +99,9 @@ namespace Avatar.Tests
             Assert.Equal("G01=70 G02=13.5 G03=5", sums("SumSubTotal"));
             Assert.Equal("G01=7 G02=3 G03=2.5", sums("SumNum"));
             Assert.Equal(88.5m, gvSale.Columns["SumSubTotal"].SummaryItem.SummaryValue);
+            var table = (DataTable)gvSale.GridControl.DataSource;
+            Assert.Equal(typeof(double), table.Columns["SumSubTotal"].DataType);
+            Assert.Equal(typeof(double), table.Columns["SumNum"].DataType);
         }
 
         /// <summary>The date boxes (both ends inclusive) and the customer box narrow all three grids.</summary>
