@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid
         private List<DataRow> rows = new List<DataRow>();
         private bool building;
         private DataGridViewColumn dragColumn;
-        private int dragColumnWidth;
+        private int placePasses;
 
         public GridPanel(GridControl owner, bool isMain)
         {
@@ -276,6 +276,8 @@ namespace DevExpress.XtraGrid
         private void PlaceDetails()
         {
             if (building || !ShowsMaster) return;
+            // Hiding or showing a panel can make the grid scroll and place the panels anew; this pass then stops.
+            int pass = ++placePasses;
             var shown = new Dictionary<int, int>();
             foreach (int i in detailHeights.Keys)
             {
@@ -283,7 +285,11 @@ namespace DevExpress.XtraGrid
                 if (top != int.MinValue && top + RowHeight + 2 < grid.ClientSize.Height) shown[i] = top + RowHeight + 2;
             }
             foreach (KeyValuePair<int, GridPanel> pair in details)
-                if (!shown.ContainsKey(pair.Key)) pair.Value.Visible = false;
+            {
+                if (shown.ContainsKey(pair.Key)) continue;
+                pair.Value.Visible = false;
+                if (pass != placePasses) return;
+            }
             foreach (KeyValuePair<int, int> pair in shown)
             {
                 GridPanel detail;
@@ -298,6 +304,7 @@ namespace DevExpress.XtraGrid
                 int width = Math.Min(DetailPanelWidth(), detail.View.Columns.VisibleColumns().Sum(c => c.Width) + 24 + SystemInformation.VerticalScrollBarWidth);
                 detail.SetBounds(grid.RowHeadersWidth + 4, pair.Value, width, detailHeights[pair.Key]);
                 detail.Visible = true;
+                if (pass != placePasses) return;
             }
         }
 
@@ -355,22 +362,21 @@ namespace DevExpress.XtraGrid
             PlaceDetails();
         }
 
-        /// <summary>Pressing a column header starts moving that column.</summary>
+        /// <summary>Pressing a column header starts moving that column; on a header border (the grid shows the split cursor) it resizes a column instead.</summary>
         private void Grid_MouseDown(object sender, MouseEventArgs e)
         {
             dragColumn = null;
             DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
-            if (e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex < 0) return;
+            if (e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex < 0 || grid.Cursor == Cursors.VSplit) return;
             dragColumn = grid.Columns[hit.ColumnIndex];
-            dragColumnWidth = dragColumn.Width;
         }
 
-        /// <summary>Releasing a moved column header over another header puts the column there (not after a resize).</summary>
+        /// <summary>Releasing a moved column header over another header puts the column there.</summary>
         private void Grid_ColumnDrop(object sender, MouseEventArgs e)
         {
             DataGridViewColumn moved = dragColumn;
             dragColumn = null;
-            if (moved == null || moved.DataGridView != grid || moved.Width != dragColumnWidth) return;
+            if (moved == null || moved.DataGridView != grid) return;
             DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
             if (hit.ColumnIndex < 0 || hit.ColumnIndex == moved.Index) return;
             moved.DisplayIndex = grid.Columns[hit.ColumnIndex].DisplayIndex;
