@@ -602,7 +602,7 @@ namespace Avatar
             if (e.Button == MouseButtons.Right && gridHitInfo.InDataRow)
             {
                 barBtnExpand.Visibility = BarItemVisibility.Never;
-                popupMenu1.ShowPopup(gcStat_Receipt.PointToScreen(e.Location));
+                popupMenu1.ShowPopup(gcStat_Detail.PointToScreen(e.Location));
             }
         }
 
@@ -615,7 +615,7 @@ namespace Avatar
             if (e.Button == MouseButtons.Right && gridHitInfo.InDataRow)
             {
                 barBtnExpand.Visibility = BarItemVisibility.Never;
-                popupMenu1.ShowPopup(gcStat_Receipt.PointToScreen(e.Location));
+                popupMenu1.ShowPopup(gcStat_Sale.PointToScreen(e.Location));
             }
         }
         #endregion

@@ -29,10 +29,11 @@ namespace Avatar
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmEdit));
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.txtDriverPhone = new DevExpress.XtraEditors.TextEdit();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -96,10 +97,10 @@ namespace Avatar
             this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
             this.dgvGoods = new System.Windows.Forms.DataGridView();
             this.dgvDetail = new System.Windows.Forms.DataGridView();
-            this.timerReceiptDate = new System.Windows.Forms.Timer();
-            this.pmTemplate = new DevExpress.XtraBars.PopupMenu();
-            this.pmHead = new DevExpress.XtraBars.PopupMenu();
-            this.pmDetail = new DevExpress.XtraBars.PopupMenu();
+            this.timerReceiptDate = new System.Windows.Forms.Timer(this.components);
+            this.pmTemplate = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.pmHead = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.pmDetail = new DevExpress.XtraBars.PopupMenu(this.components);
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
             this.layoutControl1.SuspendLayout();

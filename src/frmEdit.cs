@@ -321,7 +321,7 @@ namespace Avatar
 
             //汇总信息
             this.txtTotal.Text = "0";
-            this.txtPrepay.Text = "0";
+            this.txtActualTotal.Text = "0";
             this.txtPrepay.Text = "0";
             this.txtUnpay.Text = "0";
             this.txtUnpay.Text = "0";
@@ -1053,6 +1053,9 @@ namespace Avatar
             sbSql.Append(" order  by [Index] asc  ");
             using (DataTable dt = DBHelper.GetDataTable(sbSql))
             {
+                // The lines keep their saved amounts: the handler that works them out from an
+                // edited cell stays off while the rows are filled.
+                this.dgvDetail.CellValueChanged -= dgvDetail_CellValueChanged;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dgvDetail.Rows[i].Cells["GoodsNo"].Value = dt.Rows[i]["GoodsNo"].ToString();
@@ -1069,6 +1072,7 @@ namespace Avatar
                     dgvDetail.Rows[i].Cells["SubTotal"].Value = dt.Rows[i]["SubTotal"].ToString();
                     dgvDetail.Rows[i].Cells["ActualSubTotal"].Value = dt.Rows[i]["ActualSubTotal"].ToString();
                 }
+                this.dgvDetail.CellValueChanged += dgvDetail_CellValueChanged;
             }
         }
 
@@ -1109,7 +1113,7 @@ namespace Avatar
             // paths call this method with their own sender and stay quiet.
             if (sender is SimpleButton && ((SimpleButton)sender).Name == "btnAdd" && ALLHelper.IsSaveSuccess)
                 MT.Ok("保存成功，可在【开单记录】界面继续打印");
-            if (this.btnEdit.Enabled)
+            if (this.btnEdit.Enabled && ALLHelper.IsSaveSuccess)
             {
                 EndEdit();
             }
@@ -1171,14 +1175,14 @@ namespace Avatar
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            // GetMainContent runs before CalcTotalMoney here, the reverse of the add path, so it
-            // reads the totals as they were last displayed.
+            // As on the add path, CalcTotalMoney runs first, so GetMainContent reads totals that
+            // match the grid.
+            this.CalcTotalMoney();
             if (!this.GetMainContent()) return;
 
             // In edit mode the Id comes from btnEdit.Tag, which the caller must set before
             // editing.
             ReceiptMain.Id = this.btnEdit.Tag.ToString();
-            this.CalcTotalMoney();
 
             fSQL.Clear();
             // The old detail lines are deleted and re-inserted in the same batch rather than
@@ -1292,10 +1296,10 @@ namespace Avatar
 
                     // ActualSubTotal applies the ten-point discount to the rounded SubTotal, not
                     // to the discount price. Example: SubTotal 50.00 with discount 8 gives 40.00.
-                    // A discount of 0 therefore makes the actual subtotal 0, and the cell keeps
-                    // its previous value.
+                    // A discount of 0 therefore makes the actual subtotal 0; it is written
+                    // whenever the subtotal is.
                     ReceiptDetail.ActualSubTotal = Math.Round(ReceiptDetail.SubTotal * Goods.Discount / 10, Setting.Decimals, MidpointRounding.AwayFromZero);
-                    if (ReceiptDetail.ActualSubTotal != 0)
+                    if (ReceiptDetail.SubTotal != 0)
                         dgvDetail.Rows[e.RowIndex].Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal;
                 }
                 // Editing SubTotal directly works backwards to the quantity (SubTotal /
@@ -1303,36 +1307,35 @@ namespace Avatar
                 // 2.5. With a price of 0 the quantity is left unchanged to avoid dividing by zero.
                 if (colName == "SubTotal")
                 {
-                    // This branch and the next read from CurrentRow rather than e.RowIndex, so
-                    // they assume the edited cell is in the current row.
-                    ReceiptDetail.SubTotal = Convert.ToDecimal("0" + this.dgvDetail.CurrentRow.Cells["SubTotal"].Value?.ToString());
-                    Goods.GoodsPrice = Convert.ToDecimal("0" + this.dgvDetail.CurrentRow.Cells["GoodsPrice"].Value?.ToString());
+                    // This branch and the next read and write the row of the changed cell.
+                    ReceiptDetail.SubTotal = Convert.ToDecimal("0" + this.dgvDetail.Rows[e.RowIndex].Cells["SubTotal"].Value?.ToString());
+                    Goods.GoodsPrice = Convert.ToDecimal("0" + this.dgvDetail.Rows[e.RowIndex].Cells["GoodsPrice"].Value?.ToString());
                     if (Goods.GoodsPrice != 0)
                     {
                         ReceiptDetail.Num = Math.Round(ReceiptDetail.SubTotal / Goods.GoodsPrice, Setting.Decimals, MidpointRounding.AwayFromZero);
-                        dgvDetail.CurrentRow.Cells["Num"].Value = ReceiptDetail.Num;
+                        dgvDetail.Rows[e.RowIndex].Cells["Num"].Value = ReceiptDetail.Num;
                     }
-                    Goods.DiscountPrice = Convert.ToDecimal("0" + this.dgvDetail.CurrentRow.Cells["DiscountPrice"].Value?.ToString());
+                    Goods.DiscountPrice = Convert.ToDecimal("0" + this.dgvDetail.Rows[e.RowIndex].Cells["DiscountPrice"].Value?.ToString());
                     // Here the actual subtotal is the discount price times the quantity and is not
                     // rounded, unlike the path above.
                     ReceiptDetail.ActualSubTotal = Goods.DiscountPrice * ReceiptDetail.Num;
-                    dgvDetail.CurrentRow.Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal;
+                    dgvDetail.Rows[e.RowIndex].Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal;
                 }
                 // Editing ActualSubTotal works back to the quantity through the discount price,
                 // then rebuilds SubTotal from the list price. With a discount price of 0 the
                 // quantity stays as it was.
                 if (colName == "ActualSubTotal")
                 {
-                    ReceiptDetail.ActualSubTotal = Convert.ToDecimal("0" + this.dgvDetail.CurrentRow.Cells["ActualSubTotal"].Value?.ToString());
-                    Goods.DiscountPrice = Convert.ToDecimal("0" + this.dgvDetail.CurrentRow.Cells["DiscountPrice"].Value?.ToString());
+                    ReceiptDetail.ActualSubTotal = Convert.ToDecimal("0" + this.dgvDetail.Rows[e.RowIndex].Cells["ActualSubTotal"].Value?.ToString());
+                    Goods.DiscountPrice = Convert.ToDecimal("0" + this.dgvDetail.Rows[e.RowIndex].Cells["DiscountPrice"].Value?.ToString());
                     if (Goods.DiscountPrice != 0)
                     {
                         ReceiptDetail.Num = Math.Round(ReceiptDetail.ActualSubTotal / Goods.DiscountPrice, Setting.Decimals, MidpointRounding.AwayFromZero);
-                        dgvDetail.CurrentRow.Cells["Num"].Value = ReceiptDetail.Num;
+                        dgvDetail.Rows[e.RowIndex].Cells["Num"].Value = ReceiptDetail.Num;
                     }
-                    Goods.GoodsPrice = Convert.ToDecimal("0" + this.dgvDetail.CurrentRow.Cells["GoodsPrice"].Value?.ToString());
+                    Goods.GoodsPrice = Convert.ToDecimal("0" + this.dgvDetail.Rows[e.RowIndex].Cells["GoodsPrice"].Value?.ToString());
                     ReceiptDetail.SubTotal = Goods.GoodsPrice * ReceiptDetail.Num;
-                    dgvDetail.CurrentRow.Cells["SubTotal"].Value = ReceiptDetail.SubTotal;
+                    dgvDetail.Rows[e.RowIndex].Cells["SubTotal"].Value = ReceiptDetail.SubTotal;
                 }
                 // Totals are recomputed after every priced edit, so the summary boxes always
                 // follow the grid.
@@ -1377,21 +1380,24 @@ namespace Avatar
 
         void dgvDetail_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            // A new TextChanged handler is attached every time an editor opens on GoodsNo, so it
-            // searches goods as the user types.
+            // The grid hands the same text box to every editor, so the goods search is taken off
+            // it first and attached again only on GoodsNo, where it searches as the user types.
             if (e.Control is TextBox)
             {
+                e.Control.TextChanged -= txtGoodsNo_TextChanged;
                 string colName = this.dgvDetail.CurrentCell.OwningColumn.Name;
 
                 if (colName == "GoodsNo")
                 {
                     TextBox txt = e.Control as TextBox;
-                    txt.TextChanged += (sender1, e1) =>
-                    {
-                        this.InitPopupGoods((sender1 as TextBox).Text);
-                    };
+                    txt.TextChanged += txtGoodsNo_TextChanged;
                 }
             }
+        }
+
+        void txtGoodsNo_TextChanged(object sender1, EventArgs e1)
+        {
+            this.InitPopupGoods((sender1 as TextBox).Text);
         }
 
         void dgvDetail_KeyDown(object sender, KeyEventArgs e)
@@ -1639,11 +1645,10 @@ namespace Avatar
         {
             try
             {
-                // This tests the balance box, not the deposit box, for emptiness.
-                if (this.txtUnpay.Text.Trim().Length > 0)
+                if (this.txtPrepay.Text.Trim().Length > 0)
                     this.txtUnpay.Text = (Convert.ToDecimal("0" + this.txtActualTotal.Text) - Convert.ToDecimal("0" + this.txtPrepay.Text)).ToString();
                 else
-                    this.txtUnpay.Text = this.txtPrepay.Text;
+                    this.txtUnpay.Text = this.txtActualTotal.Text;
             }
             catch
             { }

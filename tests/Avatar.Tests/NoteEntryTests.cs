@@ -112,13 +112,13 @@ namespace Avatar.Tests
             Assert.Equal(Today + "0001", F.lblReceiptNo.Text);
         }
 
-        /// <summary>Editing a saved note (as the list's 修改 opens it) replaces its lines and counts the edit.</summary>
+        /// <summary>Editing a saved note (as the list's 修改 opens it) loads each line as saved, replaces its lines and counts the edit.</summary>
         [Fact]
         public void EditReplacesLinesAndCountsEdit()
         {
             StartMain();
-            Line(0, "G1", "螺丝", "10", "3", "8");
-            Line(1, "G2", "螺母", "2.5", "4", "10");
+            Line(0, "G1", "螺丝", "9.99", "3", "7.5");
+            Line(1, "G2", "螺母", "12.345", "1", "10");
             Save();
             string id = Rows("select Id from tb_ReceiptMain")[0][0].ToString();
 
@@ -131,7 +131,8 @@ namespace Avatar.Tests
             }));
             Assert.Equal(Today + "0001", F.lblReceiptNo.Text);
             Assert.Equal("G2", Dgv.Rows[1].Cells["GoodsNo"].Value);
-            Assert.Equal(40m, Box("txtTotal"));
+            Assert.Equal(42.32m, Box("txtTotal"));
+            Assert.Equal(new[] { 3m, 22.48m, 12.35m, 34.83m }, new[] { Cell(0, "Num"), Cell(0, "ActualSubTotal"), Cell(1, "SubTotal"), Box("txtActualTotal") });
 
             Line(0, "G1", "螺丝", "10", "5", "8");
             Line(1, "G3", "垫片", "1", "6", "10");
@@ -177,6 +178,11 @@ namespace Avatar.Tests
                 Call(prepay, "OnKeyPress", e);
                 return e.Handled;
             }));
+
+            // With the discount cleared, a new quantity leaves no stale actual subtotal behind.
+            SetCell(0, "Discount", "");
+            SetCell(0, "Num", "5");
+            Assert.Equal(new[] { 125m, 0m, 12.35m }, new[] { Cell(0, "SubTotal"), Cell(0, "ActualSubTotal"), Box("txtActualTotal") });
         }
 
         /// <summary>Money in capital words, quantities in words, and the single digits by position.</summary>
@@ -223,7 +229,9 @@ namespace Avatar.Tests
             Call(spec, "OnItemClick");
             Assert.False(Dgv.Columns["GoodsSpec"].Visible);
 
+            Timer clock = Get<Timer>(F, "timerReceiptDate");
             FrmMain.Instance.Dispose();
+            Assert.False(clock.Enabled);
             StartMain();
             Assert.False(Dgv.Columns["GoodsSpec"].Visible);
             Assert.True(Dgv.Columns["GoodsName"].Visible);
