@@ -1389,15 +1389,14 @@ namespace Avatar
 
                 if (colName == "GoodsNo")
                 {
-                    TextBox txt = e.Control as TextBox;
-                    txt.TextChanged += txtGoodsNo_TextChanged;
+                    e.Control.TextChanged += txtGoodsNo_TextChanged;
                 }
             }
         }
 
-        void txtGoodsNo_TextChanged(object sender1, EventArgs e1)
+        void txtGoodsNo_TextChanged(object sender, EventArgs e)
         {
-            this.InitPopupGoods((sender1 as TextBox).Text);
+            this.InitPopupGoods((sender as TextBox).Text);
         }
 
         void dgvDetail_KeyDown(object sender, KeyEventArgs e)
