@@ -252,7 +252,7 @@ namespace Avatar
             // Customer, so this must run first or they query with the values from before this
             // click.
             GetContent();
-            Stat_Rectipt();
+            Stat_Receipt();
             Stat_Detail();
             Stat_Sale();
         }
@@ -294,7 +294,7 @@ namespace Avatar
         /// <summary>
         /// 统计：主记录
         /// </summary>
-        private void Stat_Rectipt()
+        private void Stat_Receipt()
         {
             //1 主记录
             var sql = new StringBuilder();
