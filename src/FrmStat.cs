@@ -98,7 +98,7 @@ namespace Avatar
             sql.Append(" order by CustomerNo ");
             // Customers are listed in CustomerNo order, and CustomerNo is the field the lookup
             // keys on.
-            GLueHelper.Bind(cbbCustomerNo, sql, "CustomerNo", null);
+            GLueHelper.Bind(cbbCustomerNo, sql, "CustomerNo");
         }
 
         /// <summary>
@@ -111,32 +111,32 @@ namespace Avatar
             // Setting Checked fires the CheckedChanged handler only when the value changes, so the
             // Enabled line below is still needed when the stored value is false. The ini keys read
             // here must match the ones the handlers write.
-            chkBeginDate.Checked = IniHelper.GetBoolean("Main", "StatBeginDate", false, null);
+            chkBeginDate.Checked = IniHelper.GetBoolean("Main", "StatBeginDate", false);
             deBeginDate.Enabled = chkBeginDate.Checked;
 
             deEndDate.DateTime = DateTime.Now;
-            chkEndDate.Checked = IniHelper.GetBoolean("Main", "StatEndDate", false, null);
+            chkEndDate.Checked = IniHelper.GetBoolean("Main", "StatEndDate", false);
             deEndDate.Enabled = chkEndDate.Checked;
 
-            chkPaytype.Checked = IniHelper.GetBoolean("Main", "StatPaytype", false, null);
+            chkPaytype.Checked = IniHelper.GetBoolean("Main", "StatPaytype", false);
             cbbPaytype.Enabled = chkPaytype.Checked;
 
-            chkStatus.Checked = IniHelper.GetBoolean("Main", "StatStatus", false, null);
+            chkStatus.Checked = IniHelper.GetBoolean("Main", "StatStatus", false);
             cbbStatus.Enabled = chkStatus.Checked;
 
-            chkCustomerNo.Checked = IniHelper.GetBoolean("Main", "StatCustomerNo", false, null);
+            chkCustomerNo.Checked = IniHelper.GetBoolean("Main", "StatCustomerNo", false);
             cbbCustomerNo.Enabled = chkCustomerNo.Checked;
 
-            chkCustomerName.Checked = IniHelper.GetBoolean("Main", "StatCustomerName", false, null);
+            chkCustomerName.Checked = IniHelper.GetBoolean("Main", "StatCustomerName", false);
             txtCustomerName.Enabled = chkCustomerName.Checked;
 
-            chkCustomerPhone.Checked = IniHelper.GetBoolean("Main", "StatCustomerPhone", false, null);
+            chkCustomerPhone.Checked = IniHelper.GetBoolean("Main", "StatCustomerPhone", false);
             txtCustomerPhone.Enabled = chkCustomerPhone.Checked;
 
-            chkApprove.Checked = IniHelper.GetBoolean("Main", "StatApprove", false, null);
+            chkApprove.Checked = IniHelper.GetBoolean("Main", "StatApprove", false);
             cbbApprove.Enabled = chkApprove.Checked;
 
-            chkAccountant.Checked = IniHelper.GetBoolean("Main", "StatAccountant", false, null);
+            chkAccountant.Checked = IniHelper.GetBoolean("Main", "StatAccountant", false);
             cbbAccountant.Enabled = chkAccountant.Checked;
         }
 
@@ -425,7 +425,7 @@ namespace Avatar
             deBeginDate.Enabled = chkBeginDate.Checked;
             // Each tick is written at once, so the filter choice survives a restart.
             // InitCheckState reads the same key.
-            IniHelper.WriteBoolean("Main", "StatBeginDate", chkBeginDate.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatBeginDate", chkBeginDate.Checked);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace Avatar
         private void chkEndDate_CheckedChanged(object sender, EventArgs e)
         {
             deEndDate.Enabled = chkEndDate.Checked;
-            IniHelper.WriteBoolean("Main", "StatEndDate", chkEndDate.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatEndDate", chkEndDate.Checked);
         }
         
         /// <summary>
@@ -443,7 +443,7 @@ namespace Avatar
         private void chkPaytype_CheckedChanged(object sender, EventArgs e)
         {
             cbbPaytype.Enabled = chkPaytype.Checked;
-            IniHelper.WriteBoolean("Main", "StatPaytype", chkPaytype.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatPaytype", chkPaytype.Checked);
         }
         
         /// <summary>
@@ -452,7 +452,7 @@ namespace Avatar
         private void chkStatus_CheckedChanged(object sender, EventArgs e)
         {
             cbbStatus.Enabled = chkStatus.Checked;
-            IniHelper.WriteBoolean("Main", "StatStatus", chkStatus.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatStatus", chkStatus.Checked);
         }
         
         /// <summary>
@@ -461,7 +461,7 @@ namespace Avatar
         private void chkCustomerNo_CheckedChanged(object sender, EventArgs e)
         {
             cbbCustomerNo.Enabled = chkCustomerNo.Checked;
-            IniHelper.WriteBoolean("Main", "StatCustomerNo", chkCustomerNo.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatCustomerNo", chkCustomerNo.Checked);
         }
         
         /// <summary>
@@ -470,7 +470,7 @@ namespace Avatar
         private void chkCustomerName_CheckedChanged(object sender, EventArgs e)
         {
             txtCustomerName.Enabled = chkCustomerName.Checked;
-            IniHelper.WriteBoolean("Main", "StatCustomerName", chkCustomerName.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatCustomerName", chkCustomerName.Checked);
         }
         
         /// <summary>
@@ -479,7 +479,7 @@ namespace Avatar
         private void chkCustomerPhone_CheckedChanged(object sender, EventArgs e)
         {
             txtCustomerPhone.Enabled = chkCustomerPhone.Checked;
-            IniHelper.WriteBoolean("Main", "StatCustomerPhone", chkCustomerPhone.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatCustomerPhone", chkCustomerPhone.Checked);
         }
         
         /// <summary>
@@ -488,7 +488,7 @@ namespace Avatar
         private void chkApprove_CheckedChanged(object sender, EventArgs e)
         {
             cbbApprove.Enabled = chkApprove.Checked;
-            IniHelper.WriteBoolean("Main", "StatApprove", chkApprove.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatApprove", chkApprove.Checked);
         }
         
         /// <summary>
@@ -497,7 +497,7 @@ namespace Avatar
         private void chkAccountant_CheckedChanged(object sender, EventArgs e)
         {
             cbbAccountant.Enabled = chkAccountant.Checked;
-            IniHelper.WriteBoolean("Main", "StatAccountant", chkAccountant.Checked, null);
+            IniHelper.WriteBoolean("Main", "StatAccountant", chkAccountant.Checked);
         }
         #endregion
 
