@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using DevExpress.Data;
 using DevExpress.XtraEditors;
 
 namespace Avatar
@@ -49,16 +50,16 @@ namespace Avatar
             GcHelper.Setting(gcList, false);
 
             GcHelper.AddColumn(gvList, "Id",            "Id",       false);
-            GcHelper.AddColumn(gvList, "ReceiptNo",     "单据编号", 3);
+            GcHelper.AddColumn(gvList, "ReceiptNo",     "单据编号", SummaryItemType.Count);
             GcHelper.AddColumn(gvList, "ReceiptDate",   "开单日期", "yyyy-MM-dd HH:mm:ss");
             GcHelper.AddColumn(gvList, "Status",        "单据状态", true);
             GcHelper.AddColumn(gvList, "CustomerNo",    "客户编号", true);
             GcHelper.AddColumn(gvList, "CustomerName",  "客户名称", true);
             GcHelper.AddColumn(gvList, "CustomerPhone", "客户电话", true);
-            GcHelper.AddColumn(gvList, "Total",         "合计金额", 0);
-            GcHelper.AddColumn(gvList, "ActualTotal",   "合计实收", 0);
-            GcHelper.AddColumn(gvList, "Prepay",        "订金金额", 0);
-            GcHelper.AddColumn(gvList, "Unpay",         "尾款金额", 0);
+            GcHelper.AddColumn(gvList, "Total",         "合计金额", SummaryItemType.Sum);
+            GcHelper.AddColumn(gvList, "ActualTotal",   "合计实收", SummaryItemType.Sum);
+            GcHelper.AddColumn(gvList, "Prepay",        "订金金额", SummaryItemType.Sum);
+            GcHelper.AddColumn(gvList, "Unpay",         "尾款金额", SummaryItemType.Sum);
             GcHelper.AddColumn(gvList, "Paytype",       "收款方式", true);
             GcHelper.AddColumn(gvList, "Creator",       "创建人",   true);
             GcHelper.AddColumn(gvList, "PrintCount",    "打印次数", true);

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
@@ -148,17 +149,17 @@ namespace Avatar
             GcHelper.Setting(gcStat_Receipt, false);
 
             GcHelper.AddColumn(gvStat_ReceiptMain, "Id",               "Id",           false);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "Status",           "单据状态",     3);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "Status",           "单据状态",     SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_ReceiptMain, "ReceiptNo",        "单据编号",     true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "ReceiptDate",      "开单日期",     "yyyy-MM-dd HH:mm:ss");
             GcHelper.AddColumn(gvStat_ReceiptMain, "CustomerNo",       "客户编号",     true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "CustomerName",     "客户名称",     true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "CustomerPhone",    "客户电话",     true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "CustomerAddress",  "客户地址",     true);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "Total",            "合计金额",     0);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "ActualTotal",      "合计实收",     0);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "Prepay",           "订金金额",     0);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "Unpay",            "尾款金额",     0);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "Total",            "合计金额",     SummaryItemType.Sum);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "ActualTotal",      "合计实收",     SummaryItemType.Sum);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "Prepay",           "订金金额",     SummaryItemType.Sum);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "Unpay",            "尾款金额",     SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Paytype",          "收款方式",     true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Approve",          "核准",         true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Accountant",       "会计",         true);
@@ -176,18 +177,18 @@ namespace Avatar
             GcHelper.AddColumn(gvStat_ReceiptMain, "DataLastEditor",   "最后修改单据人", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "DataLastEditTime", "最后修改单据时间", "yyyy-MM-dd HH:mm:ss");
 
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "Index",               "序号",       3);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "Index",               "序号",       SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsNo",             "商品编号",   true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsName",           "商品名称",   true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsSpec",           "规格",       true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsVer",            "型号",       true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsUnit",           "单位",       true);
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "Num",                 "数量",       0);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "Num",                 "数量",       SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsPrice",          "单价",       true);
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "SubTotal",            "金额",       0);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "SubTotal",            "金额",       SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "Discount",            "折扣",       true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "DiscountPrice",       "折扣价",     true);
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "ActualSubTotal",      "实收金额",   0);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "ActualSubTotal",      "实收金额",   SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "Enterprise",          "生产企业",   true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "DetailRemark",        "明细备注",   true);
         }
@@ -199,7 +200,7 @@ namespace Avatar
         {
             GcHelper.Setting(gcStat_Detail, false);
 
-            GcHelper.AddColumn(gvStat_Detail, "Status",           "单据状态",   3);
+            GcHelper.AddColumn(gvStat_Detail, "Status",           "单据状态",   SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_Detail, "ReceiptNo",        "单据编号",   true);
             GcHelper.AddColumn(gvStat_Detail, "ReceiptDate",      "开单日期",   "yyyy-MM-dd HH:mm:ss");
             GcHelper.AddColumn(gvStat_Detail, "CustomerNo",       "客户编号",   true);
@@ -211,12 +212,12 @@ namespace Avatar
             GcHelper.AddColumn(gvStat_Detail, "GoodsNo",          "商品编号",   true);
             GcHelper.AddColumn(gvStat_Detail, "GoodsName",        "商品名称",   true);
             GcHelper.AddColumn(gvStat_Detail, "GoodsUnit",        "单位",       true);
-            GcHelper.AddColumn(gvStat_Detail, "Num",              "数量",       0);
+            GcHelper.AddColumn(gvStat_Detail, "Num",              "数量",       SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Detail, "GoodsPrice",       "单价",       true);
-            GcHelper.AddColumn(gvStat_Detail, "SubTotal",         "金额",       0);
+            GcHelper.AddColumn(gvStat_Detail, "SubTotal",         "金额",       SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Detail, "Discount",         "折扣",       true);
             GcHelper.AddColumn(gvStat_Detail, "DiscountPrice",    "折扣价",     true);
-            GcHelper.AddColumn(gvStat_Detail, "ActualSubTotal",   "实收金额",   0);
+            GcHelper.AddColumn(gvStat_Detail, "ActualSubTotal",   "实收金额",   SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Detail, "Enterprise",       "生产企业",   true);
             GcHelper.AddColumn(gvStat_Detail, "DetailRemark",     "明细备注",   true);
         }
@@ -228,17 +229,17 @@ namespace Avatar
         {
             GcHelper.Setting(gcStat_Sale, false);
 
-            GcHelper.AddColumn(gvStat_Sale, "GoodsNo",               "商品编号", 3);
+            GcHelper.AddColumn(gvStat_Sale, "GoodsNo",               "商品编号", SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_Sale, "GoodsName",             "商品名称", true);
             GcHelper.AddColumn(gvStat_Sale, "GoodsUnit",             "单位",     true);
             // SumNum, SumSubTotal and SumActualSubTotal are the aliases given in Stat_Sale, and
             // the two must stay the same.
-            GcHelper.AddColumn(gvStat_Sale, "SumNum",                "合计数量", 0);
+            GcHelper.AddColumn(gvStat_Sale, "SumNum",                "合计数量", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Sale, "GoodsPrice",            "单价",     true);
-            GcHelper.AddColumn(gvStat_Sale, "SumSubTotal",           "合计金额", 0);
+            GcHelper.AddColumn(gvStat_Sale, "SumSubTotal",           "合计金额", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Sale, "Discount",              "折扣",     true);
             GcHelper.AddColumn(gvStat_Sale, "DiscountPrice",         "折扣价",   true);
-            GcHelper.AddColumn(gvStat_Sale, "SumActualSubTotal",     "合计实收金额", 0);
+            GcHelper.AddColumn(gvStat_Sale, "SumActualSubTotal",     "合计实收金额", SummaryItemType.Sum);
         }
         #endregion
 

@@ -47,12 +47,12 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 添加列：页脚汇总（0 = 合计，3 = 计数）
+        /// 添加列：页脚汇总（合计或计数）
         /// </summary>
-        public static void AddColumn(GridView gv, string field, string caption, int summaryType)
+        public static void AddColumn(GridView gv, string field, string caption, SummaryItemType summaryType)
         {
             GridColumn column = NewColumn(gv, field, caption, true);
-            column.SummaryItem.SummaryType = (SummaryItemType)summaryType;
+            column.SummaryItem.SummaryType = summaryType;
             gv.Columns.Add(column);
         }
 
